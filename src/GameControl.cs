@@ -249,7 +249,8 @@ public class GameControl : MonoBehaviour
 
     void FixedUpdate()
     {
-        // Only the first touch steers. With no touch, the rocket is told to fly straight.
+        // Only the first touch steers. With no touch, a held steering button turns fully, and
+        // otherwise the rocket is told to fly straight.
         if (Input.touchCount > 0)
         {
             // Both x values are moved to an origin at the screen centre, so Control compares the
@@ -259,6 +260,14 @@ public class GameControl : MonoBehaviour
             xPositionRocket = mainCamera.WorldToScreenPoint(rocket.gameObject.transform.position).x - Screen.width / 2;
 
             Control(xPositionTouch, xPositionRocket);
+        }
+        else if (leftButtonPressed)
+        {
+            rocket.RocketTurning(TurningDirection.Left, 1, true);
+        }
+        else if (rightButtonPressed)
+        {
+            rocket.RocketTurning(TurningDirection.Right, 1, true);
         }
         else
         {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using DG.Tweening;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Events;
@@ -49,6 +48,15 @@ public class GameOverMenu : MonoBehaviour
         {
             doubleUpButton.interactable = true;
         }
+
+        CalculateHeight();
+        CheckBestHeight();
+        CalculateBestHeight();
+        CalculateMultiplier();
+        CalculateCoinsAndDiamonds();
+        CalculateTotal();
+        CheckIfCrateCollected();
+        CheckIfUpgradeAvailable();
     }
 
     public void DoubleUp()
@@ -75,7 +83,9 @@ public class GameOverMenu : MonoBehaviour
     }
     public void CheckBestHeight()
     {
-        if (GameControl.instance.formattedHeight > SaveManager.instance.GetDistanceBestStage(SaveManager.instance.GetCurrentStage()))
+        // GameControl has already saved this run's height as the best if it beat it, so reaching
+        // the saved best is a new best.
+        if (GameControl.instance.formattedHeight >= SaveManager.instance.GetDistanceBestStage(SaveManager.instance.GetCurrentStage()))
         {
             newBest.SetActive(true);
             bestHeightText.gameObject.SetActive(false);

@@ -86,7 +86,7 @@ public class Rocket : MonoBehaviour
                 if (gameState == GameControl.GameState.paused || gameState == GameControl.GameState.over)
             {
                 GetComponent<AudioSource>().Stop();
-            } else if (gameState == GameControl.GameState.inGame)
+            } else if (gameState == GameControl.GameState.started)
             {
                 GetComponent<AudioSource>().Play();
             }

@@ -216,6 +216,7 @@ public class SwipeDetector : MonoBehaviour
             swipeAnimator.SetTrigger(currentStage + "to" + (currentStage + 1));
             FindObjectOfType<AudioManager>().Play("swipe");
             Debug.Log("SWIPE LEFT: STAGE " + currentStage);
+            ChangeCurrentStage((StageType)(SaveManager.instance.GetCurrentStage() + 1));
             }
     }
 
@@ -229,6 +230,7 @@ public class SwipeDetector : MonoBehaviour
             swipeAnimator.SetTrigger(currentStage + "to" + (currentStage - 1));
             FindObjectOfType<AudioManager>().Play("swipe");
             Debug.Log("SWIPE RIGHT: STAGE " + currentStage);
+            ChangeCurrentStage((StageType)(SaveManager.instance.GetCurrentStage() - 1));
         }
     }
 

@@ -1,0 +1,7 @@
+/// <summary>
+/// Told by ObjectPooler each time its object is taken from a pool.
+/// </summary>
+public interface IPooledObject
+{
+    void OnObjectSpawn();
+}

@@ -1,0 +1,6 @@
+public enum TurningDirection
+{
+    None,
+    Left,
+    Right
+}
