@@ -62,8 +62,12 @@ public class Obstacle : MonoBehaviour {
 
     void Hit()
     {
-        // This deactivates this obstacle's own GameObject. It requires a PolygonCollider2D on it.
-        GetComponent<PolygonCollider2D>().gameObject.SetActive(false);
+        // Any obstacle but a black hole leaves play on a hit; a black hole stays and keeps hitting
+        // while the rocket is inside it. It requires a PolygonCollider2D on it.
+        if (classType != ObstacleClass.blackhole)
+        {
+            GetComponent<PolygonCollider2D>().gameObject.SetActive(false);
+        }
         GameControl.instance.rocket.TakeDamage(value);
         // Every hit also puts the rocket into braking, which slows it toward minSpeed.
         GameControl.instance.rocket.RocketBreaking(true);

@@ -76,8 +76,7 @@ namespace UnityEngine
         /// <summary>Ends everything, kept objects and time too, so that the next run starts clean.</summary>
         public static void Reset()
         {
-            foreach (GameObject go in objects) go.destroyed = true;
-            objects.Clear();
+            foreach (GameObject go in objects.ToList()) DestroyTree(go);
             destroyQueue.Clear();
             coroutines.Clear();
             invokes.Clear();

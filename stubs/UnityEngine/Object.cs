@@ -158,6 +158,9 @@ namespace UnityEngine
         {
             var component = (Component)Activator.CreateInstance(type, true);
             component.go = this;
+            foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public))
+                if (typeof(Events.UnityEventBase).IsAssignableFrom(f.FieldType) && f.GetValue(component) == null)
+                    f.SetValue(component, Activator.CreateInstance(f.FieldType));
             components.Add(component);
             if (activeInHierarchy && component is MonoBehaviour behaviour) EngineHost.Wake(behaviour);
             return component;
