@@ -41,6 +41,7 @@ public class FlightTests : GameTest
         Assert.Contains("ShieldBar/BarFull: image Sprites/Bars/shield-full fill 1.00", screen);
         Assert.True(Rocket.currentSpeed > Rocket.minSpeed);
         Assert.True(Object.FindObjectOfType<ParticleSystem>().main.startSpeed > 0);
+        Assert.InRange(GameObject.Find("GaugeFront").transform.rotation.eulerAngles.z, 55f, 70f);
 
         Run("wait 21");
         screen = Show();

@@ -12,6 +12,7 @@ public class GarageTests : GameTest
         Assert.Contains("Canvas/IntroManager/Intro1/IntroButton: button", screen);
         Assert.DoesNotContain("Intro2", screen);
         Assert.Contains("Canvas/DistanceAchievement/Checkmark", screen);
+        Assert.All(Object.FindObjectOfType<SwipeDetector>().boyAnimator, boy => Assert.InRange(boy.normalizedTime, 0.001f, 1f));
 
         Run("click IntroButton", "click SettingsToggle", "wait 0.1");
         screen = Show();

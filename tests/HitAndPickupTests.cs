@@ -16,6 +16,7 @@ public class HitAndPickupTests : GameTest
         Assert.True(Rocket.currentSpeed < speed - 0.05f);
         Assert.False(balloon.activeSelf);
         Assert.Contains("Sounds/balloonHit", Played);
+        Assert.Contains("ShieldBar/BarFull: image Sprites/Bars/shield-full fill 0.67", Show());
         Assert.Contains("Haptic feedback: ImpactMedium", log.ToString());
         Transform camera = GameObject.Find("Main Camera").transform;
         Assert.NotEqual(new Vector3(0, 3), camera.localPosition);
