@@ -131,8 +131,7 @@ public static class Scenes
         GameObject intro1 = introManager.transform.Find("Intro1").gameObject;
         Button("IntroButton", intro1, () => { intros.UnlockFirstIntro(); intro1.SetActive(false); });
 
-        GameObject sceneControllerObject = Make("SceneController");
-        var sceneController = sceneControllerObject.AddComponent<SceneController>();
+        var sceneController = Make("SceneController").AddComponent<SceneController>();
 
         GameObject menu = Make("Menu", canvas);
         var swipe = Make("SwipeDetector", menu).AddComponent<SwipeDetector>();
@@ -226,8 +225,9 @@ public static class Scenes
         GameObject cameraObject = Make("Main Camera", rocketObject, 0, 3);
         control.mainCamera = cameraObject.AddComponent<Camera>();
         cameraObject.AddComponent<CameraShaker>();
-        Make("TrashCollection", cameraObject, 0, -7).AddComponent<BoxCollider2D>().size = new Vector2(20, 1);
-        cameraObject.transform.Find("TrashCollection").gameObject.AddComponent<TrashCollection>();
+        GameObject trash = Make("TrashCollection", cameraObject, 0, -7);
+        trash.AddComponent<BoxCollider2D>().size = new Vector2(20, 1);
+        trash.AddComponent<TrashCollection>();
         var fuel = Make("FuelSpawner", cameraObject, 0, 6).AddComponent<FuelSpawner>();
         fuel.minYPosition = 0;
         fuel.maxYPosition = 4;
@@ -269,8 +269,7 @@ public static class Scenes
         GameObject canvas = control.MasterCanvas = Make("MasterCanvas");
         GameObject safeArea = Make("SafeArea", canvas);
 
-        GameObject sceneControllerObject = Make("SceneController", canvas);
-        var sceneController = sceneControllerObject.AddComponent<SceneController>();
+        var sceneController = Make("SceneController", canvas).AddComponent<SceneController>();
 
         GameObject gameOver = Make("GameOverMenu", safeArea, false);
         var menu = gameOver.AddComponent<GameOverMenu>();
