@@ -151,6 +151,12 @@ public class GameControl : MonoBehaviour
             lastHeight = rocket.height;
         }
 
+        // Converts the climb into the distance shown and saved. The stage enum is used as an
+        // index, so a stage must map to 0, 1 or 2 to stay inside formattedHeightMultiplier. For
+        // example, stage index 1 uses 22, so a heightUnformatted of 10.5 gives FloorToInt(231.0) =
+        // 231.
+        formattedHeight = Mathf.FloorToInt((rocket.heightUnformatted * formattedHeightMultiplier[(int)currentStage]));
+
         // Both end checks run every frame, not only on the first change. If fuel and shield run
         // out in the same frame, the shield check runs second and its title is the one shown.
         if (rocket.usedFuel >= rocket.maxFuel)
@@ -179,8 +185,8 @@ public class GameControl : MonoBehaviour
             // game-over menu.
             Time.timeScale = 0;
 
-            // Saved before the sound plays. The distance written is the formattedHeight computed
-            // in the previous frame, because the height conversion runs later in Update.
+            // Saved before the sound plays. The distance written is this frame's formattedHeight,
+            // the one the game-over menu shows.
             SaveGameStats();
             GameObject.FindWithTag("AudioManager").GetComponent<AudioManager>().Play("gameOver");
         }
@@ -188,13 +194,6 @@ public class GameControl : MonoBehaviour
         // state.
         lastState = currentState;
 
-
-
-        // Converts the climb into the distance shown and saved. The stage enum is used as an
-        // index, so a stage must map to 0, 1 or 2 to stay inside formattedHeightMultiplier. For
-        // example, stage index 1 uses 22, so a heightUnformatted of 10.5 gives FloorToInt(231.0) =
-        // 231.
-        formattedHeight = Mathf.FloorToInt((rocket.heightUnformatted * formattedHeightMultiplier[(int)currentStage]));
 
         // Fraction of fuel left. For example, usedFuel 15 with maxFuel 60 gives 1 - 0.25 = 0.75.
         // It can go below 0 once usedFuel passes maxFuel.

@@ -14,8 +14,9 @@ public class FlightTests : GameTest
         Assert.NotNull(Object.FindObjectOfType<HeightText2>());
 
         Rocket.usedFuel = Rocket.maxFuel;
-        Run("wait 0.1");
+        Run("wait 1");
         Assert.Equal(0, Time.timeScale);
+        Assert.Contains("Box/HeightText: \"" + SaveManager.instance.GetDistanceBestStage(1) + "m\"", Show());
         Run("click GarageButton", "wait 0.1");
         Assert.NotNull(Object.FindObjectOfType<SwipeDetector>());
         Assert.Equal(1, Time.timeScale);
@@ -54,8 +55,7 @@ public class FlightTests : GameTest
         Assert.DoesNotContain("UI_top", screen);
         Assert.Equal(0, Time.timeScale);
         Assert.Equal("Sounds/gameOver", Played[Played.Length - 1]);
-        int height = GameControl.instance.formattedHeight;
-        Assert.InRange(SaveManager.instance.GetDistanceTotal(), height - 5, height);
+        Assert.Contains("Box/HeightText: \"" + SaveManager.instance.GetDistanceTotal().ToString("n0") + "m\"", screen);
         Assert.Equal(SaveManager.instance.GetDistanceTotal(), SaveManager.instance.GetDistanceBestStage(0));
         Assert.Contains("Reported score successfully", log.ToString());
     }
