@@ -4,6 +4,7 @@ using System.Text.RegularExpressions;
 using EZCameraShake;
 using TMPro;
 using UnityEngine;
+using UnityEngine.Animations;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -221,8 +222,14 @@ public static class Scenes
         engine.AddComponent<ParticleSystem>();
         engine.AddComponent<EngineSize>();
 
-        // The camera rides with the rocket, and with it the trash below the view and the spawners above.
-        GameObject cameraObject = Make("Main Camera", rocketObject, 0, 3);
+        // The camera follows the rocket's height only, and with it the trash below the view and the spawners above.
+        GameObject rig = Make("CameraRig", null, 0, 1);
+        var follow = rig.AddComponent<PositionConstraint>();
+        follow.translationAxis = Axis.Y;
+        follow.translationOffset = new Vector3(0, 3);
+        follow.AddSource(new ConstraintSource { sourceTransform = rocketObject.transform, weight = 1 });
+        follow.constraintActive = true;
+        GameObject cameraObject = Make("Main Camera", rig);
         control.mainCamera = cameraObject.AddComponent<Camera>();
         cameraObject.AddComponent<CameraShaker>();
         GameObject trash = Make("TrashCollection", cameraObject, 0, -7);

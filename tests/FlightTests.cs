@@ -88,6 +88,10 @@ public class FlightTests : GameTest
         Run("let LeftButton", "wait 1");
         Assert.True(System.Math.Abs(Rocket.currentTurningSpeed) < 0.11f);
 
+        Run("touch 700", "wait 5");
+        Assert.InRange(GameControl.instance.mainCamera.WorldToScreenPoint(Rocket.transform.position).x, 675f, 707f);
+        Assert.True(System.Math.Abs(Rocket.currentTurningSpeed) < 0.1f);
+
         Run("touch 1080", "wait 0.5");
         Assert.True(Rocket.currentTurningSpeed > 1);
         Run("wait 3");

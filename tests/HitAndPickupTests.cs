@@ -19,9 +19,9 @@ public class HitAndPickupTests : GameTest
         Assert.Contains("ShieldBar/BarFull: image Sprites/Bars/shield-full fill 0.67", Show());
         Assert.Contains("Haptic feedback: ImpactMedium", log.ToString());
         Transform camera = GameObject.Find("Main Camera").transform;
-        Assert.NotEqual(new Vector3(0, 3), camera.localPosition);
+        Assert.NotEqual(Vector3.zero, camera.localPosition);
         Run("wait 1");
-        Assert.Equal(new Vector3(0, 3), camera.localPosition);
+        Assert.Equal(Vector3.zero, camera.localPosition);
 
         Rocket.shield = 1;
         Spawn("Kite1L", 0, 0.3f);

@@ -6,10 +6,11 @@ public class SpawnTests : GameTest
 {
     static int Balloons { get { return InPlay("Balloon1") + InPlay("Balloon2") + InPlay("Balloon3") + InPlay("Balloon4"); } }
 
-    /// <summary>Puts the rocket at a height and lets GameControl see it change.</summary>
+    /// <summary>Puts the rocket, and the camera that follows it, at a height and lets GameControl see it change.</summary>
     static void ClimbTo(int height)
     {
         Rocket.transform.position = new Vector3(0, height - 2);
+        GameObject.Find("CameraRig").transform.position = new Vector3(0, height + 1);
         EngineHost.RunFrames(2);
     }
 

@@ -1,5 +1,6 @@
-// Stand-in for the Unity engine: 2D physics, camera, animator, audio and particles.
-// Physics moves bodies by their velocity and reports trigger overlaps; the others record what they are told.
+// Stand-in for the Unity engine: 2D physics, camera, animator, audio, particles and the position constraint.
+// Physics moves bodies by their velocity and reports trigger overlaps; the constraint makes an object follow another
+// on chosen axes; the others record what they are told.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -192,6 +193,43 @@ namespace UnityEngine
             internal ParticleSystem system;
             public float startLifetime { get { return system.lifetime; } set { system.lifetime = value; } }
             public float startSpeed { get { return system.speed; } set { system.speed = value; } }
+        }
+    }
+}
+
+namespace UnityEngine.Animations
+{
+    [Flags]
+    public enum Axis { None = 0, X = 1, Y = 2, Z = 4 }
+
+    public struct ConstraintSource
+    {
+        public Transform sourceTransform { get; set; }
+        public float weight { get; set; }
+    }
+
+    /// <summary>After LateUpdate, moves its object to its sources' weighted position plus the offset, on the chosen axes only.</summary>
+    public sealed class PositionConstraint : Behaviour
+    {
+        [NonSerialized] readonly List<ConstraintSource> sources = new List<ConstraintSource>();
+        public bool constraintActive;
+        public Axis translationAxis = Axis.X | Axis.Y | Axis.Z;
+        public Vector3 translationOffset;
+
+        public int AddSource(ConstraintSource source)
+        {
+            sources.Add(source);
+            return sources.Count - 1;
+        }
+
+        internal void Evaluate()
+        {
+            float total = sources.Sum(s => s.weight);
+            if (!constraintActive || total <= 0) return;
+            Vector3 target = translationOffset, now = transform.position;
+            foreach (ConstraintSource s in sources) target += s.sourceTransform.position * (s.weight / total);
+            transform.position = new Vector3((translationAxis & Axis.X) != 0 ? target.x : now.x,
+                (translationAxis & Axis.Y) != 0 ? target.y : now.y, (translationAxis & Axis.Z) != 0 ? target.z : now.z);
         }
     }
 }

@@ -68,6 +68,8 @@ namespace UnityEngine
                 if (!c.done && Time.frameCount >= c.resumeFrame && Time.time >= c.resumeAt) Step(c);
             coroutines.RemoveAll(c => c.done);
             foreach (MonoBehaviour b in Running()) Send(b, "LateUpdate");
+            foreach (var c in objects.ToList().SelectMany(o => o.components.OfType<Animations.PositionConstraint>().ToList()))
+                if (!c.destroyed && c.enabled && c.gameObject.activeInHierarchy) c.Evaluate();
             Time.frameCount++;
             EndOfFrame();
             Input.NextFrame();
