@@ -133,7 +133,9 @@ public class Program
             {
                 TMP_Text t => "\"" + t.text + "\"",
                 Text t => "\"" + t.text + "\"",
-                Image i => "image " + (i.sprite == null ? "none" : i.sprite.name) + string.Format(CultureInfo.InvariantCulture, " fill {0:F2}", i.fillAmount),
+                Image i => "image " + (i.sprite == null ? "none" : i.sprite.name) + string.Format(CultureInfo.InvariantCulture, " fill {0:F2}", i.fillAmount)
+                    + (i.transform.rotation.eulerAngles == Vector3.zero ? "" : string.Format(CultureInfo.InvariantCulture, " rotation {0:F1}", i.transform.rotation.eulerAngles.z)),
+                ParticleSystem p => string.Format(CultureInfo.InvariantCulture, "particles start speed {0:F3} lifetime {1:F4}", p.main.startSpeed, p.main.startLifetime),
                 Button b => b.interactable ? "button" : "button (not interactable)",
                 Toggle t => "toggle " + (t.isOn ? "on" : "off"),
                 EventTrigger => "held button",

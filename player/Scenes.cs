@@ -158,9 +158,9 @@ public static class Scenes
         tutorial.sceneController = sceneController;
         Button("TutorialButton", menu, tutorial.LoadTutorial);
 
-        Achievement("DistanceAchievement", canvas, SaveManager.instance.GetDistanceBest(), global::Achievement.DistanceAchievement.currentDistanceToUnlock);
-        Achievement("CoinsAchievement", canvas, SaveManager.instance.GetTotalCoins(), global::Achievement.CoinsAchievement.currentCoinsToUnlock);
-        Achievement("DiamondsAchievement", canvas, SaveManager.instance.GetDiamonds(), global::Achievement.DiamondsAchievement.currentDiamondsToUnlock);
+        Achievement("DistanceAchievement", canvas, () => SaveManager.instance.GetDistanceBest(), () => global::Achievement.DistanceAchievement.currentDistanceToUnlock);
+        Achievement("CoinsAchievement", canvas, () => SaveManager.instance.GetTotalCoins(), () => global::Achievement.CoinsAchievement.currentCoinsToUnlock);
+        Achievement("DiamondsAchievement", canvas, () => SaveManager.instance.GetDiamonds(), () => global::Achievement.DiamondsAchievement.currentDiamondsToUnlock);
 
         GameObject settings = Make("SettingsToggle", canvas);
         settings.AddComponent<Toggle>().isOn = true;
@@ -190,7 +190,8 @@ public static class Scenes
         return Array.ConvertAll(names, n => Resources.Load<Sprite>("Sprites/" + folder + n));
     }
 
-    static void Achievement(string name, GameObject parent, float value, float maxValue)
+    /// <summary>An achievement bar whose value and target follow the save and the current stage every frame.</summary>
+    static void Achievement(string name, GameObject parent, Func<float> value, Func<float> maxValue)
     {
         GameObject bar = Make(name, parent);
         var achievement = bar.AddComponent<AchievementBar>();
@@ -198,8 +199,7 @@ public static class Scenes
         achievement.barFull = Picture("BarFull", bar, "Bars/achievement-full");
         achievement.progressText = Make("ProgressText", bar).AddComponent<Text>();
         achievement.checkmarkImage = Picture("Checkmark", bar, "Bars/checkmark").gameObject;
-        achievement.value = value;
-        achievement.maxValue = maxValue;
+        EngineHost.EveryFrame(() => { achievement.value = value(); achievement.maxValue = maxValue(); });
     }
 
     static void Stage(StageType stage, bool isTutorial)
@@ -292,7 +292,7 @@ public static class Scenes
         Make("Garage", gameOver).AddComponent<Animator>();
         menu.boyAnimator = Make("Boy", gameOver).AddComponent<Animator>();
         menu.crate = Picture("Crate", gameOver, "crate").gameObject;
-        menu.upgradeAvailableIndicator = Picture("UpgradeAvailable", gameOver, "upgrade").gameObject;
+        menu.upgradeAvailableIndicator = Picture("UpgradeAvailable", gameOver, "upgrade", false).gameObject;
         menu.doubleUpButton = Button("DoubleUpButton", gameOver, null);
         menu.doubleUpButton.interactable = false;
         var garage = Button("GarageButton", gameOver, null);
@@ -335,8 +335,8 @@ public static class Scenes
         if (stage == StageType.Stage2)
         {
             var meter = speed.AddComponent<SpeedMeterStage2>();
-            meter.images = new GameObject[5];
-            for (int i = 0; i < 5; i++) meter.images[i] = Picture("Speed" + (i + 1), speed, "speed" + (i + 1)).gameObject;
+            meter.images = new GameObject[6];
+            for (int i = 0; i < 6; i++) meter.images[i] = Picture("Speed" + (i + 1), speed, "speed" + (i + 1)).gameObject;
         }
         if (stage == StageType.Stage3)
         {

@@ -41,8 +41,8 @@ public class FlightTests : GameTest
         Assert.Contains("FuelBar/BarFull: image Sprites/Bars/fuel-green-stage1-full fill 0.93", screen);
         Assert.Contains("ShieldBar/BarFull: image Sprites/Bars/shield-full fill 1.00", screen);
         Assert.True(Rocket.currentSpeed > Rocket.minSpeed);
-        Assert.True(Object.FindObjectOfType<ParticleSystem>().main.startSpeed > 0);
-        Assert.InRange(GameObject.Find("GaugeFront").transform.rotation.eulerAngles.z, 55f, 70f);
+        Assert.Matches("Rocket/Engine: particles start speed 0\\.0[1-9][0-9] lifetime 0\\.0[01][0-9]{2}", screen);
+        Assert.Matches("Speed/GaugeFront: image Sprites/gauge-front fill 1.00 rotation (5[5-9]|6[0-9])\\.[0-9]", screen);
 
         Run("wait 21");
         screen = Show();
@@ -76,6 +76,9 @@ public class FlightTests : GameTest
         Run("wait 1");
         Assert.Contains("Speed/Speed1: image", Show());
         Assert.DoesNotContain("Speed/Speed2", Show());
+        Rocket.currentSpeed = Rocket.maxSpeed;
+        Run("wait 0.1");
+        Assert.Contains("Speed/Speed6: image", Show());
     }
 
     [Fact]

@@ -33,6 +33,8 @@ public class GarageTests : GameTest
         Assert.Contains("DistanceAchievement/ProgressText: \"2,500/10,000\"", screen);
         Assert.Contains("CoinsAchievement/Checkmark", screen);
         Assert.DoesNotContain("CoinsAchievement/ProgressText", screen);
+        Run("drag 800 300");
+        Assert.Contains("DistanceAchievement/ProgressText: \"2,500/60,000\"", Show());
     }
 
     [Fact]

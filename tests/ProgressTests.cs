@@ -88,6 +88,9 @@ public class ProgressTests : GameTest
 
         Assert.Equal(980, Upgrade.EngineUpgrade.engineUpgradeCost);
         Assert.Throws<IndexOutOfRangeException>(() => LabUpgrade.FuelPowerLabUpgrade.fuelPowerUpgradeCost);
+        Rocket.usedFuel = Rocket.maxFuel;
+        Run("wait 0.1");
+        Assert.DoesNotContain("UpgradeAvailable", Show());
 
         PlayerPrefs.SetInt("CurrentStage", 2);
         Load("Stage3");

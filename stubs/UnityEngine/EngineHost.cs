@@ -17,6 +17,7 @@ namespace UnityEngine
         internal static readonly List<Repeating> invokes = new List<Repeating>();
         static readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
+        static readonly List<Action> sceneFrameActions = new List<Action>();
         internal static string pendingScene;
         static float fixedTimeDue;
 
@@ -32,6 +33,9 @@ namespace UnityEngine
 
         /// <summary>The scene builders that SceneManager.LoadScene runs, by scene name.</summary>
         public static void RegisterScene(string name, Action build) { scenes[name] = build; }
+
+        /// <summary>Runs an action at the start of every frame while the scene now being built stays loaded.</summary>
+        public static void EveryFrame(Action action) { sceneFrameActions.Add(action); }
 
         /// <summary>Builds a registered scene at once, as the first scene of a run.</summary>
         public static void LoadNow(string name)
@@ -49,6 +53,7 @@ namespace UnityEngine
 
         public static void RunFrame()
         {
+            foreach (Action action in sceneFrameActions.ToList()) action();
             RunStarts();
             float dt = FrameTime * Time.timeScale;
             Time.time += dt;
@@ -83,6 +88,7 @@ namespace UnityEngine
             coroutines.Clear();
             invokes.Clear();
             pendingScene = null;
+            sceneFrameActions.Clear();
             fixedTimeDue = 0;
             Time.Reset();
             Input.Clear();
@@ -216,6 +222,7 @@ namespace UnityEngine
             foreach (GameObject go in objects.ToList())
                 if (go.transform.parent == null && !go.kept) DestroyTree(go);
             Time.timeSinceLevelLoad = 0;
+            sceneFrameActions.Clear();
             if (!scenes.TryGetValue(scene, out Action build))
                 throw new InvalidOperationException("Scene '" + scene + "' is not registered");
             build();
