@@ -88,14 +88,9 @@ public class Program
         Input.SetTouches();
     }
 
-    static GameObject Find(string name)
-    {
-        return EngineHost.Objects.FirstOrDefault(o => o.activeInHierarchy && o.name == name);
-    }
-
     void Click(string name)
     {
-        GameObject target = Find(name);
+        GameObject target = GameObject.Find(name);
         var button = target?.GetComponent<Button>();
         var toggle = target?.GetComponent<Toggle>();
         if (button != null && button.interactable) button.onClick.Invoke();
@@ -105,7 +100,7 @@ public class Program
 
     void Pointer(string name, bool down)
     {
-        var trigger = Find(name)?.GetComponent<EventTrigger>();
+        var trigger = GameObject.Find(name)?.GetComponent<EventTrigger>();
         if (trigger == null) output.WriteLine("no button to hold: " + name);
         else if (down) trigger.OnPointerDown(new BaseEventData());
         else trigger.OnPointerUp(new BaseEventData());

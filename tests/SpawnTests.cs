@@ -32,7 +32,7 @@ public class SpawnTests : GameTest
 
         ClimbTo(15);
         Assert.Equal(1, InPlay("Coin"));
-        Assert.InRange(EngineHost.Objects.First(o => o.activeInHierarchy && o.name == "Coin(Clone)").transform.position.y, 30f, 31f);
+        Assert.InRange(GameObject.Find("Coin(Clone)").transform.position.y, 30f, 31f);
     }
 
     [Fact]
@@ -65,7 +65,7 @@ public class SpawnTests : GameTest
         Assert.Equal(1, InPlay("Diamond"));
         coins.SpawnCoins(-1, 15, new[] { StackType.Triangle10 });
         Assert.Equal(18, InPlay("Coin"));
-        Assert.Equal(-1, EngineHost.Objects.First(o => o.activeInHierarchy && o.name == "Diamond(Clone)").GetComponent<Rigidbody2D>().velocity.y);
+        Assert.Equal(-1, GameObject.Find("Diamond(Clone)").GetComponent<Rigidbody2D>().velocity.y);
     }
 
     static int Spawned(string pool)
@@ -81,7 +81,7 @@ public class SpawnTests : GameTest
         Run("wait 0.1");
         Assert.Equal(1, Spawned("Drone"));
         Assert.Equal(1, Spawned("Meteor"));
-        Assert.NotEqual(Vector2.zero, EngineHost.Objects.First(o => o.activeInHierarchy && o.name == "Drone(Clone)").GetComponent<Rigidbody2D>().velocity);
+        Assert.NotEqual(Vector2.zero, GameObject.Find("Drone(Clone)").GetComponent<Rigidbody2D>().velocity);
         Run("wait 1.1");
         Assert.Equal(1, Spawned("Fuel"));
         Run("wait 2");

@@ -74,7 +74,7 @@ namespace UnityEngine
             coroutines.RemoveAll(c => c.done);
             foreach (MonoBehaviour b in Running()) Send(b, "LateUpdate");
             foreach (var c in objects.ToList().SelectMany(o => o.components.OfType<Animations.PositionConstraint>().ToList()))
-                if (!c.destroyed && c.enabled && c.gameObject.activeInHierarchy) c.Evaluate();
+                if (IsLive(c)) c.Evaluate();
             Time.frameCount++;
             EndOfFrame();
             Input.NextFrame();
@@ -113,7 +113,7 @@ namespace UnityEngine
                 if (b.started && IsLive(b)) yield return b;
         }
 
-        static bool IsLive(MonoBehaviour b) { return !b.destroyed && b.enabled && b.gameObject.activeInHierarchy; }
+        static bool IsLive(Behaviour b) { return !b.destroyed && b.enabled && b.gameObject.activeInHierarchy; }
 
         static void RunStarts()
         {
