@@ -49,8 +49,6 @@ namespace UnityEngine
             for (int i = 0; i < count; i++) RunFrame();
         }
 
-        public static void RunSeconds(float seconds) { RunFrames((int)Math.Round(seconds / FrameTime)); }
-
         public static void RunFrame()
         {
             foreach (Action action in sceneFrameActions.ToList()) action();

@@ -266,10 +266,6 @@ namespace UnityEngine
 
         public Transform root { get { return parentValue == null ? this : parentValue.root; } }
 
-        public int childCount { get { return children.Count; } }
-
-        public Transform GetChild(int index) { return children[index]; }
-
         public void SetParent(Transform newParent, bool worldPositionStays = true)
         {
             Vector3 world = position;
