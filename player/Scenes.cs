@@ -223,6 +223,8 @@ public static class Scenes
         engine.AddComponent<EngineSize>();
 
         // The camera follows the rocket's height only, and with it the trash below the view and the spawners above.
+        // The rocket flies 3 under the camera; the trash's top edge is 5.5 under the rocket, out of reach of the
+        // largest magnet (4.2) and of Rocket's default radius (5), since the trash puts away the root of all it meets.
         GameObject rig = Make("CameraRig", null, 0, 1);
         var follow = rig.AddComponent<PositionConstraint>();
         follow.translationAxis = Axis.Y;
@@ -232,7 +234,7 @@ public static class Scenes
         GameObject cameraObject = Make("Main Camera", rig);
         control.mainCamera = cameraObject.AddComponent<Camera>();
         cameraObject.AddComponent<CameraShaker>();
-        GameObject trash = Make("TrashCollection", cameraObject, 0, -7);
+        GameObject trash = Make("TrashCollection", cameraObject, 0, -9);
         trash.AddComponent<BoxCollider2D>().size = new Vector2(20, 1);
         trash.AddComponent<TrashCollection>();
         var fuel = Make("FuelSpawner", cameraObject, 0, 6).AddComponent<FuelSpawner>();

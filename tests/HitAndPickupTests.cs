@@ -82,19 +82,21 @@ public class HitAndPickupTests : GameTest
     [Fact]
     public void TheMagnetPullsCoinsInAndTheTrashPutsAwayWhatFallsBehind()
     {
-        Load("Stage1", quiet: true);
-        Spawn("Coin", 1.5f, 1.8f);
-        Spawn("Coin", -2.6f, 1.8f);
+        PlayerPrefs.SetInt("CurrentStage", 2);
+        PlayerPrefs.SetInt("MagnetLvl2", 6);
+        Load("Stage3", quiet: true);
+        Spawn("Coin", 2.5f, 1.8f);
+        Spawn("Coin", -4.5f, 1.8f);
         Run("wait 1");
         Assert.Equal(1, GameControl.instance.collectedCoinsLevel);
 
-        GameObject behind = Spawn("Coin", 0, -4);
-        Run("wait 0.05");
+        GameObject behind = Spawn("Coin", 0, -5);
+        Run("wait 0.5");
         Assert.False(behind.activeSelf);
         Assert.Equal(1, GameControl.instance.collectedCoinsLevel);
 
         Transform tile = GameObject.Find("Background1").transform;
-        Run("wait 8.5");
+        Run("wait 8");
         Assert.InRange(tile.position.y, -10f, -9f);
         Run("wait 1");
         Assert.InRange(tile.position.y, 9f, 10f);
