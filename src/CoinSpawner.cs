@@ -661,7 +661,8 @@ public class CoinSpawner : MonoBehaviour
         st52d.diamondPositions.Add(new Vector2(-0f, 0.7f));
         stacks.Add(st52d);//60
         Stack st53 = new Stack(StackType.Rhombus14);
-        // This is centred on the anchor rather than based at it, spanning rows -0.7 to 0.7.
+        // This is centred on the anchor rather than based at it, spanning rows -1.05 to 1.05.
+        st53.positions.Add(new Vector2(0f, -1.05f));
         st53.positions.Add(new Vector2(-0.2f, -0.7f));
         st53.positions.Add(new Vector2(0.2f, -0.7f));
         st53.positions.Add(new Vector2(-0.4f, -0.35f));
@@ -674,6 +675,7 @@ public class CoinSpawner : MonoBehaviour
         st53.positions.Add(new Vector2(0.4f, 0.35f));
         st53.positions.Add(new Vector2(-0.2f, 0.7f));
         st53.positions.Add(new Vector2(0.2f, 0.7f));
+        st53.positions.Add(new Vector2(-0f, 1.05f));
         stacks.Add(st53);//61
         Stack st54 = new Stack(StackType.Rhombus16);
         st54.positions.Add(new Vector2(-0.2f, 0f));

@@ -56,7 +56,7 @@ public class SpawnTests : GameTest
     }
 
     [Fact]
-    public void DiamondShapesSpawnTheirDiamond()
+    public void FormationsSpawnEveryPieceOfTheirShapeAndTheirDiamond()
     {
         FlyWithTheSpawnTable("Stage1");
         var coins = Object.FindObjectOfType<CoinSpawner>();
@@ -65,6 +65,8 @@ public class SpawnTests : GameTest
         Assert.Equal(1, InPlay("Diamond"));
         coins.SpawnCoins(-1, 15, new[] { StackType.Triangle10 });
         Assert.Equal(18, InPlay("Coin"));
+        coins.SpawnCoins(-1, 15, StackType.Rhombus14);
+        Assert.Equal(32, InPlay("Coin"));
         Assert.Equal(-1, GameObject.Find("Diamond(Clone)").GetComponent<Rigidbody2D>().velocity.y);
     }
 
