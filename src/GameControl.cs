@@ -374,14 +374,14 @@ public class GameControl : MonoBehaviour
             SaveManager.instance.SetDistanceBestStage((int)currentStage, formattedHeight);
             LeaderboardsManager.instance.SetBestHeightLeaderboard((int)currentStage, formattedHeight);
         }
-        // Compares the stored totals, not the per-run counters, against the best values.
-        if (collectedCoinsTotal > SaveManager.instance.GetCollectedCoinsBest())
+        // Compares this run's own counts against the best values.
+        if (collectedCoinsLevel > SaveManager.instance.GetCollectedCoinsBest())
         {
-            SaveManager.instance.SetCollectedCoinsBest(collectedCoinsTotal);
+            SaveManager.instance.SetCollectedCoinsBest(collectedCoinsLevel);
         }
-        if (collectedDiamondsTotal > SaveManager.instance.GetCollectedDiamondsBest())
+        if (collectedDiamondsLevel > SaveManager.instance.GetCollectedDiamondsBest())
         {
-            SaveManager.instance.SetCollectedDiamondsBest(collectedDiamondsTotal);
+            SaveManager.instance.SetCollectedDiamondsBest(collectedDiamondsLevel);
         }
     }
 
