@@ -193,7 +193,7 @@ public class GameOverMenu : MonoBehaviour
             }
 
             callback(score);
-            yield return new WaitForSeconds(1 / count);
+            yield return new WaitForSecondsRealtime(1f / count);
         }
     }
 }

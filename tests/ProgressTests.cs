@@ -12,7 +12,7 @@ public class ProgressTests : GameTest
         GameControl.instance.collectedCoinsLevel = coins;
         GameControl.instance.collectedDiamondsLevel = diamonds;
         Rocket.usedFuel = Rocket.maxFuel;
-        Run("wait 1");
+        Run("wait 2");
     }
 
     [Fact]
@@ -36,7 +36,7 @@ public class ProgressTests : GameTest
         Assert.DoesNotContain("Crate", screen);
         Assert.DoesNotContain("UpgradeAvailable", screen);
 
-        Run("click DoubleUpButton", "wait 0.5");
+        Run("click DoubleUpButton", "wait 1.5");
         screen = Show();
         Assert.Equal(20, SaveManager.instance.GetCoins());
         Assert.Equal(20, SaveManager.instance.GetTotalCoins());

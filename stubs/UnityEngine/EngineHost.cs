@@ -55,6 +55,7 @@ namespace UnityEngine
             RunStarts();
             float dt = FrameTime * Time.timeScale;
             Time.time += dt;
+            Time.realtimeSinceStartup += FrameTime;
             Time.timeSinceLevelLoad += dt;
             fixedTimeDue += dt;
             while (Time.timeScale > 0 && fixedTimeDue >= Time.fixedDeltaTime - 1e-5f)
@@ -68,7 +69,7 @@ namespace UnityEngine
             foreach (MonoBehaviour b in Running()) Send(b, "Update");
             RunInvokes();
             foreach (Coroutine c in coroutines.ToList())
-                if (!c.done && Time.frameCount >= c.resumeFrame && Time.time >= c.resumeAt) Step(c);
+                if (!c.done && Time.frameCount >= c.resumeFrame && Time.time >= c.resumeAt && Time.realtimeSinceStartup >= c.resumeAtRealtime) Step(c);
             coroutines.RemoveAll(c => c.done);
             foreach (MonoBehaviour b in Running()) Send(b, "LateUpdate");
             foreach (var c in objects.ToList().SelectMany(o => o.components.OfType<Animations.PositionConstraint>().ToList()))
@@ -159,6 +160,7 @@ namespace UnityEngine
                 return;
             }
             c.resumeAt = c.routine.Current is WaitForSeconds w ? Time.time + w.seconds : Time.time;
+            c.resumeAtRealtime = c.routine.Current is WaitForSecondsRealtime r ? Time.realtimeSinceStartup + r.seconds : 0;
             c.resumeFrame = Time.frameCount + 1;
         }
 

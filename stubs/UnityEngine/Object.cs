@@ -294,7 +294,7 @@ namespace UnityEngine
     {
         internal MonoBehaviour owner;
         internal IEnumerator routine;
-        internal float resumeAt;
+        internal float resumeAt, resumeAtRealtime;
         internal int resumeFrame;
         internal bool done;
     }
@@ -305,6 +305,13 @@ namespace UnityEngine
     {
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
+    }
+
+    /// <summary>Waits seconds of unscaled time, so it ends while Time.timeScale is 0 too.</summary>
+    public sealed class WaitForSecondsRealtime : YieldInstruction
+    {
+        internal readonly float seconds;
+        public WaitForSecondsRealtime(float seconds) { this.seconds = seconds; }
     }
 
     [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }

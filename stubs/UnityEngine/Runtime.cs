@@ -14,11 +14,12 @@ namespace UnityEngine
         public static float timeScale { get; set; } = 1;
         public static float time { get; internal set; }
         public static float timeSinceLevelLoad { get; internal set; }
+        public static float realtimeSinceStartup { get; internal set; }
         public static int frameCount { get; internal set; }
 
         internal static void Reset()
         {
-            deltaTime = time = timeSinceLevelLoad = 0;
+            deltaTime = time = timeSinceLevelLoad = realtimeSinceStartup = 0;
             frameCount = 0;
             timeScale = 1;
             fixedDeltaTime = 0.02f;
