@@ -8,9 +8,8 @@ public class RandomAnimationStart : MonoBehaviour
 	{
 
 		// Layer 0 only, and it restarts whatever state is active on the first frame.
-		AnimatorStateInfo s_initState = anim.GetCurrentAnimatorStateInfo(0);
 		// A random normalized time from 0 to 1 puts copies of the same animation out of phase.
-		anim.Play(s_initState.fullPathHash, -1, Random.Range(0f, 1f));
+		anim.Play(anim.GetCurrentAnimatorStateInfo(0).fullPathHash, -1, Random.Range(0f, 1f));
 	}
 
 }
