@@ -34,7 +34,6 @@ public class DroneMovement : MonoBehaviour, IPooledObject
             yForce = Random.Range(-minSpeedY, -maxSpeedY);
         }
 
-        Vector2 movement = new Vector2 (xForce, yForce);
-        rb2d.velocity = movement;
+        rb2d.velocity = new Vector2 (xForce, yForce);
     }
 }

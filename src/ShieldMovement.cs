@@ -31,8 +31,7 @@ public class ShieldMovement : MonoBehaviour, IPooledObject
             SetSpeed(minSpeedYStage3, maxSpeedYStage3);
         }
 
-        Vector2 movement = new Vector2(0, yForce);
-        rb2d.velocity = movement;
+        rb2d.velocity = new Vector2(0, yForce);
     }
 
     void SetSpeed(float minY, float maxY)
